@@ -1,0 +1,169 @@
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+using static Android.Support.V4.Widget.DrawerLayout;
+
+namespace Shared
+{
+    /// <summary>
+    /// Side drawer with a main area and a start-side panel. Children added through the base class
+    /// go into the main FrameLayout.
+    /// </summary>
+    public class UIDrawerLayout : ViewGroup
+    {
+        private AndroidDrawerLayout androidDrawerLayout;
+        private LinearLayout leftLinarLayout;
+        private FrameLayout mainLinarLayout;
+
+
+        public override int Width
+        {
+            get
+            {
+                return base.Width;
+            }
+
+            set
+            {
+                base.Width = value;
+                // Until refreshing is allowed, only the stored width changes, and the native
+                // layout keeps its old size.
+                if (!IsCanRefresh)
+                {
+                    return;
+                }
+                var layoutParams = androidDrawerLayout.LayoutParameters;
+                layoutParams.Width = this.Width;
+                androidDrawerLayout.LayoutParameters = layoutParams;
+            }
+        }
+
+        public override int Height
+        {
+            get
+            {
+                return base.Height;
+            }
+
+            set
+            {
+                base.Height = value;
+                if (!IsCanRefresh)
+                {
+                    return;
+                }
+                var layoutParams = androidDrawerLayout.LayoutParameters;
+                layoutParams.Height = this.Height;
+                androidDrawerLayout.LayoutParameters = layoutParams;
+            }
+        }
+
+        public UIDrawerLayout()
+        {
+            androidDrawerLayout = new AndroidDrawerLayout(Application.Activity, this);
+            // viewGroup is the outer native view, while realViewGroup is where normal children are
+            // placed.
+            viewGroup = androidDrawerLayout;
+
+            leftLinarLayout = new LinearLayout(Application.Activity) { Alpha = 1 };
+            mainLinarLayout = new FrameLayout(Application.Activity) { Alpha = 1 };
+            realViewGroup = mainLinarLayout;
+
+            // -1 is MATCH_PARENT in both directions.
+            var param1 = new LayoutParams(-1, -1);
+            androidDrawerLayout.AddView(mainLinarLayout, param1);
+
+
+            // The drawer panel is as wide as the screen and fills the height. Start gravity puts
+            // it on the leading edge.
+            var param = new LayoutParams(Application.CurrentWidth, -1);
+            param.Gravity =(int)GravityFlags.Start;
+            androidDrawerLayout.AddView(leftLinarLayout, param);
+        }
+
+        bool _IsDrawerLockMode;
+        public bool IsDrawerLockMode
+        {
+            get
+            {
+                return _IsDrawerLockMode;
+            }
+            set
+            {
+                _IsDrawerLockMode = value;
+                if (_IsDrawerLockMode)
+                {
+                    // Locked closed stops the drawer being swiped open, but OpenLeftMenu can still
+                    // open it from code.
+                    androidDrawerLayout.SetDrawerLockMode(LockModeLockedClosed);
+                }
+                else
+                {
+                    androidDrawerLayout.SetDrawerLockMode(LockModeUnlocked);
+                }
+            }
+        }
+
+        public void OpenLeftMenu()
+        {
+            // These checks stop repeated open or close calls from restarting the animation.
+            if (!androidDrawerLayout.IsDrawerOpen((int)GravityFlags.Start))
+            {
+                androidDrawerLayout.OpenDrawer((int)GravityFlags.Start);
+            }
+        }
+
+        public void CloseLeftMenu()
+        {
+            if (androidDrawerLayout.IsDrawerOpen((int)GravityFlags.Start))
+            {
+                androidDrawerLayout.CloseDrawer((int)GravityFlags.Start);
+            }
+        }
+
+        public void AddLeftView(View view)
+        {
+            view.Parent = this;
+            // An Android view can have only one parent, so it is detached from any old one first
+            // or AddView would throw.
+            if (view.AndroidView.Parent != null)
+            {
+                (view.AndroidView.Parent as Android.Views.ViewGroup)?.RemoveView(view.AndroidView);
+            }
+            // The child takes the panel's own layout sizes, which are the -1 values set in the
+            // constructor.
+            leftLinarLayout.AddView(view.AndroidView, new Android.Views.ViewGroup.LayoutParams(leftLinarLayout.LayoutParameters.Width, leftLinarLayout.LayoutParameters.Height));
+        }
+
+        public void LeftViewRemoveAllViews()
+        {
+            if (leftLinarLayout == null)
+                return;
+            leftLinarLayout.RemoveAllViews();
+        }
+
+        class AndroidDrawerLayout : Android.Support.V4.Widget.DrawerLayout
+        {
+            View _view;
+
+            /// <summary>
+            /// This is read from the context each time it is used, so it follows the device's
+            /// current density.
+            /// </summary>
+            private int mTouchSlop
+            {
+                get
+                {
+                    return ViewConfiguration.Get(this.Context).ScaledTouchSlop;
+                }
+            }
+
+            public AndroidDrawerLayout(Context context, View view) : base(context)
+            {
+                _view = view;
+            }
+
+
+        }
+    }
+}
