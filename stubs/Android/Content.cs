@@ -4,7 +4,7 @@ using Android.Content.Res;
 
 namespace Android.Content
 {
-    public class Context : Java.Lang.Object
+    public partial class Context : Java.Lang.Object
     {
         Resources resources;
 
