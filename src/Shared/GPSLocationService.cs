@@ -37,7 +37,7 @@ namespace Shared
             /// </summary>
             public void createChannels()
             {
-                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+                if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     // The package name is used as the name the user sees, so channelName is not
                     // used here.
@@ -77,7 +77,7 @@ namespace Shared
             /// <returns></returns>
             public Notification.Builder getAndroidChannelNotification(string title, string body, PendingIntent pendingIntent)
             {
-                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
+                if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     // The icon comes from the app's launcher bitmap. The cast fails if that icon
                     // is not a BitmapDrawable.

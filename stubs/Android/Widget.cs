@@ -34,6 +34,27 @@ namespace Android.Widget
     }
 }
 
+namespace Android.Widget
+{
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1,
+    }
+
+    /// <summary>A toast shows its text on the device (Stubs.Device.Toasts).</summary>
+    public sealed class Toast : Java.Lang.Object
+    {
+        readonly string text;
+
+        Toast(string text) { this.text = text; }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
+
+        public void Show() => Stubs.Device.Toasts.Add(text);
+    }
+}
+
 namespace Android.Util
 {
     public interface IAttributeSet { }

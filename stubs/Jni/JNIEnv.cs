@@ -47,6 +47,12 @@ namespace Android.Runtime
         public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
     }
 
+    public static class Extensions
+    {
+        /// <summary>The object as the Java type T; in this VM a peer already is its Java object.</summary>
+        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject => (TResult) instance;
+    }
+
     public static class JNINativeWrapper
     {
         /// <summary>No native frames here: the delegate is used as it is.</summary>

@@ -12,8 +12,11 @@ namespace Shared.Droid.Tests
     /// <summary>Plays the host: starts the app's activity and gives touches and parents.</summary>
     internal static class Host
     {
-        public static BaseActivity Start()
+        /// <summary>A fresh device, set up by device (the user's and the system's part), then the app started.</summary>
+        public static BaseActivity Start(System.Action device = null)
         {
+            Stubs.Device.Reset();
+            device?.Invoke();
             new Context().StartActivity(new Intent(null, typeof(BaseActivity)));
             return (BaseActivity)Application.Activity;
         }
