@@ -72,7 +72,7 @@ namespace Shared
             }
             set
             {
-                if (value < 0 || viewList.Count < value)
+                if (value < 0 || viewList.Count <= value)
                 {
                     return;
                 }
@@ -82,8 +82,7 @@ namespace Shared
         }
 
         /// <summary>
-        /// Only the managed list changes here, and the pager keeps showing the page until the next
-        /// UpdateViewsList.
+        /// Removes the page from the list and from the pager.
         /// </summary>
         public void Remove(View view)
         {
@@ -92,6 +91,7 @@ namespace Shared
                 return;
             }
             viewList.Remove(view);
+            UpdateViewsList();
         }
 
         /// <summary>
