@@ -1,6 +1,11 @@
-// The example: a host using the WeChat SDK bindings on text from the command line.
+// The example: a host using the WeChat SDK bindings on text from the command line, then doing
+// the host's part for the controls: it starts the app's activity on a device that grants location
+// and has GPS on, delivers a fix, and pulls a VerticalRefreshLayout once.
 using System;
 using System.Text;
+using Android.Content;
+using Android.Locations;
+using Android.Views;
 using Com.Tencent.MM.Algorithm;
 using Com.Tencent.MM.Sdk.Platformtools;
 
@@ -28,6 +33,21 @@ namespace Shared.Example
             var parser = new LVBuffer();
             parser.InitParse(built);
             Console.WriteLine("Parsed:   " + parser.String);
+
+            Application.IsGpsEnable = true;
+            Application.LocationAction = (longitude, latitude) => Console.WriteLine("Location: longitude " + longitude + ", latitude " + latitude);
+            Stubs.Device.Grants.Add(Android.Manifest.Permission.AccessFineLocation);
+            var gps = (LocationManager)new Context().GetSystemService(Context.LocationService);
+            gps.SetTestProviderEnabled(LocationManager.GpsProvider, true);
+            new Context().StartActivity(new Intent(null, typeof(BaseActivity)));
+            gps.SetTestProviderLocation(LocationManager.GpsProvider, new Location(LocationManager.GpsProvider) { Longitude = 121.47, Latitude = 31.23 });
+
+            var refresh = new VerticalRefreshLayout { BeginHeaderRefreshingAction = () => Console.WriteLine("Refresh:  the header's refresh action ran") };
+            // A finger pulls the layout down 400 px and lets go.
+            refresh.AndroidView.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 100, 10, 0));
+            refresh.AndroidView.DispatchTouchEvent(MotionEvent.Obtain(0, 50, MotionEventActions.Move, 100, 200, 0));
+            refresh.AndroidView.DispatchTouchEvent(MotionEvent.Obtain(0, 100, MotionEventActions.Up, 100, 400, 0));
+            refresh.EndHeaderRefreshing();
         }
     }
 }

@@ -11,10 +11,12 @@ namespace TencentSdk
         internal PluginManager(Context context)
         {
             Context = context;
+            PackageName = context?.PackageName;
         }
 
-        /// <summary>The caller's context (the original also keeps its package name; this Context has none).</summary>
+        /// <summary>The caller's context and its package name.</summary>
         internal Context Context { get; }
+        internal string PackageName { get; }
 
         public string JavaClassName => ClassName;
 
