@@ -55,7 +55,7 @@ namespace Shared
 			horizontalPages = view;
 			init();
 		}
-		public override void AddView(View child)
+		public override void AddView(Android.Views.View child)
 		{
 			base.AddView(child);
 			// Every added child re-runs layout so X positions stay chained from the first page.
