@@ -106,9 +106,7 @@ namespace Android.Content.PM
 
     public sealed class ApplicationInfo : Java.Lang.Object
     {
-        internal ApplicationInfo(string packageName) { PackageName = packageName; }
-
-        public string PackageName { get; }
+        internal ApplicationInfo() { }
     }
 
     /// <summary>Knows the one app installed; its icon is a blank placeholder bitmap.</summary>
@@ -116,7 +114,7 @@ namespace Android.Content.PM
     {
         internal PackageManager() { }
 
-        public ApplicationInfo GetApplicationInfo(string packageName, int flags) => new ApplicationInfo(packageName);
+        public ApplicationInfo GetApplicationInfo(string packageName, int flags) => new ApplicationInfo();
 
         public Drawable GetApplicationIcon(ApplicationInfo info) => new BitmapDrawable(null, new Bitmap(192, 192));
     }

@@ -22,9 +22,7 @@ namespace Android.Database
 {
     public interface ICursor : Android.Runtime.IJavaObject
     {
-        int Count { get; }
         bool MoveToFirst();
-        int GetColumnIndex(string columnName);
         string GetString(int columnIndex);
         void Close();
     }
@@ -32,17 +30,14 @@ namespace Android.Database
     /// <summary>A cursor over rows held in memory.</summary>
     public class MatrixCursor : Java.Lang.Object, ICursor
     {
-        readonly string[] columns;
         readonly List<object[]> rows = new List<object[]>();
         int position = -1;
 
-        public MatrixCursor(string[] columnNames) { columns = columnNames; }
+        public MatrixCursor(string[] columnNames) { }
 
         public void AddRow(object[] columnValues) => rows.Add(columnValues);
 
-        public int Count => rows.Count;
         public bool MoveToFirst() => (position = 0) < rows.Count;
-        public int GetColumnIndex(string columnName) => System.Array.IndexOf(columns, columnName);
         public string GetString(int columnIndex) => rows[position][columnIndex]?.ToString();
         public void Close() => rows.Clear();
     }

@@ -24,9 +24,8 @@ namespace Android.Locations
 
     public class Location : Java.Lang.Object
     {
-        public Location(string provider) { Provider = provider; }
+        public Location(string provider) { }
 
-        public string Provider { get; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
     }
@@ -57,12 +56,10 @@ namespace Android.Locations
 
         public void SetTestProviderEnabled(string provider, bool enabled)
         {
-            if (enabled ? this.enabled.Add(provider) : this.enabled.Remove(provider))
-                foreach (var request in Requests.Where(r => r.Provider == provider).ToList())
-                    if (enabled)
-                        request.Listener.OnProviderEnabled(provider);
-                    else
-                        request.Listener.OnProviderDisabled(provider);
+            if (enabled)
+                this.enabled.Add(provider);
+            else
+                this.enabled.Remove(provider);
         }
 
         public void SetTestProviderLocation(string provider, Location location)
