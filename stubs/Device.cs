@@ -48,6 +48,8 @@ namespace Stubs
         internal static List<Phone> Phones { get; private set; }
         internal static LocationManager LocationManager { get; private set; }
         internal static NotificationManager NotificationManager { get; private set; }
+        /// <summary>The running services, by class.</summary>
+        internal static Dictionary<Type, Service> Services { get; private set; }
 
         /// <summary>A device as it comes: nothing granted, stored or shown.</summary>
         public static void Reset()
@@ -62,6 +64,7 @@ namespace Stubs
             DataDirectory = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "shared.droid", Guid.NewGuid().ToString("N"));
             LocationManager = new LocationManager();
             NotificationManager = new NotificationManager();
+            Services = new Dictionary<Type, Service>();
         }
 
         /// <summary>Stores a phone row in the contact store; its content Uri.</summary>

@@ -98,6 +98,7 @@ namespace Shared
 
 
         private LocationManager locationManager;
+        private locationChange locationListener;
 
         #region Loction
         public override IBinder OnBind(Intent intent)
@@ -174,8 +175,17 @@ namespace Shared
             }
 
             // Updates arrive at most every 60000 ms and only after a move of at least 1000 m.
-            locationManager.RequestLocationUpdates(LocationManager.GpsProvider, 60000, 1000, new locationChange());
+            locationManager.RequestLocationUpdates(LocationManager.GpsProvider, 60000, 1000, locationListener = new locationChange());
 
+        }
+
+        /// <summary>
+        /// Stops the updates that initLocation requested, so they don't outlive the service.
+        /// </summary>
+        public override void OnDestroy()
+        {
+            if (locationListener != null) locationManager.RemoveUpdates(locationListener);
+            base.OnDestroy();
         }
 
         public void OnLocationChanged(Location location)

@@ -32,8 +32,9 @@ namespace Shared
 
         private void SetGradientColors(uint[] colors)
         {
-            // Null or empty arrays are ignored and the previous colors kept.
-            if (colors == null || colors.Length <= 0) return;
+            // Null arrays and arrays of fewer than two colors (a gradient needs two) are ignored
+            // and the previous colors kept.
+            if (colors == null || colors.Length < 2) return;
             int[] t_colors = new int[colors.Length];
             for (int i = 0; i < colors.Length; i++)
             {

@@ -188,8 +188,7 @@ namespace Shared
 
 		/// <summary>
 		/// Only looks two levels down, resizing the first ImageView tagged "R" in each child group,
-		/// or the group itself when tagged "R". A null Tag throws and ends the loop through the
-		/// empty catch.
+		/// or the group itself when tagged "R". Views without a Tag are skipped.
 		/// </summary>
 		private void RefreshSubviewHeight(View mView, float height)
 		{
@@ -205,13 +204,13 @@ namespace Shared
 							var childVG = (ViewGroup)viewGroup.GetChildren(j);
 							for (int i = 0; i < childVG.ChildrenCount; i++)
 							{
-								if (childVG.GetChildren(i) is ImageView && childVG.GetChildren(i).Tag.ToString() == "R")
+								if (childVG.GetChildren(i) is ImageView && childVG.GetChildren(i).Tag?.ToString() == "R")
 								{
 									childVG.GetChildren(i).Height = (int)height;
 									break;
 								}
 							}
-							if (childVG.Tag.ToString() == "R")
+							if (childVG.Tag?.ToString() == "R")
 							{
 								childVG.Height = (int)height;
 								break;
@@ -329,7 +328,8 @@ namespace Shared
 						float velocityX = mVelocityTracker.XVelocity;
 						int dis = this.ScrollX - beforeXScrollX;
 						// A drag beyond slop, or a fast enough rightward fling, changes page; the
-						// direction comes from the drag distance, not the velocity.
+						// direction comes from the drag distance, not the velocity, and with no
+						// distance the page stays.
 						if (mTouchSlop < Math.Abs(dis) || velocityX > snapVelocity)
 						{
 							if (dis < 0)
@@ -340,6 +340,7 @@ namespace Shared
 							{
 								snapToScreen(CurrentScreen + 1);
 							}
+							else snapToScreen(CurrentScreen);
 						}
 						else snapToScreen(CurrentScreen);
 					}
@@ -354,10 +355,9 @@ namespace Shared
 
 		public void snapToDestination(bool isDelay = true)
 		{
-			int screenWidth = this.MeasuredWidth;
-			// Rounds to the nearest full view width, which differs from the page pitch when TCBJ
-			// or JMBJ is non-zero.
-			int destScreen = (this.ScrollX + screenWidth / 2) / screenWidth;
+			// Rounds to the nearest page: page n rests at ScrollX n * (mPageWidth + JMBJ).
+			int pagePitch = mPageWidth + JMBJ;
+			int destScreen = (this.ScrollX + pagePitch / 2) / pagePitch;
 			snapToScreen(destScreen, isDelay);
 		}
 

@@ -14,6 +14,7 @@ namespace Shared
     public class ProgressLoading : View
     {
         Thread mLoadingThead;
+        int mLoadingRun;//每次StartLoading加一，旧的加载线程据此不再改动控件
         bool IsStartLoading = false;
         private bool isNeedRemove = true;//在加载完成后是否去除加载控件
 
@@ -52,6 +53,7 @@ namespace Shared
             // At least 500 ms; the fill runs in about 100 steps of mTime / 100 ms each, e.g. 3000
             // gives 30 ms per step.
             if (mTime < 500) mTime = 500;
+            var run = ++mLoadingRun;
             // Stops any running fill before starting a new one.
             EndLoading();
             mProgressLoadingView.SetBackgroundColor(mLoadingBackgroundColor);
@@ -79,10 +81,12 @@ namespace Shared
                 finally
                 {
                     // Runs on abort too, so the view is reset and possibly removed after every
-                    // run.
-                    IsStartLoading = false;
+                    // run, except a run that a newer StartLoading replaced: the view is the new
+                    // run's.
+                    if (run == mLoadingRun) IsStartLoading = false;
                     Application.RunOnMainThread(() =>
                     {
+                        if (run != mLoadingRun) return;
                         Progress = 0;
                         mProgressLoadingView.SetBackgroundColor(Color.Transparent);
                         SetIsNeedRemove();
@@ -215,8 +219,8 @@ namespace Shared
                 canvas.Save();
                 // Rotates by -90 so the arc starts at the top instead of the right.
                 canvas.Rotate(-90, Width / 2, Height / 2);
-                // With StartAngle 0, progress 0.25 sweeps 90 degrees.
-                var sweepAngle = (float)(StartAngle + mProgress * 360);//旋转到的角度
+                // Progress 0.25 sweeps 90 degrees from StartAngle.
+                var sweepAngle = (float)(mProgress * 360);//旋转到的角度
                 canvas.DrawArc(mRect, StartAngle, sweepAngle, false, mArcProgressBarPaint);
                 canvas.Restore();
             }

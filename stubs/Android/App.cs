@@ -78,6 +78,8 @@ namespace Android.App
 
         public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
 
+        public virtual void OnDestroy() { }
+
         public void StartForeground(int id, Notification notification) => Device.NotificationManager.Notify(id, notification);
     }
 

@@ -1,6 +1,7 @@
-// Stand-in for the Android host's side of a context (android.content): starting activities and
-// services, system services, permissions, the package manager, the content resolver over the
-// device's contact store, intents and the app's files folder (all from Stubs.Device).
+// Stand-in for the Android host's side of a context (android.content): starting activities,
+// starting and stopping services, system services, permissions, the package manager, the
+// content resolver over the device's contact store, intents and the app's files folder (all
+// from Stubs.Device).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,12 +38,25 @@ namespace Android.Content
             activity.PerformCreate(intent);
         }
 
-        /// <summary>Creates the service that an explicit Intent names, then calls OnCreate and OnStartCommand.</summary>
+        /// <summary>Creates the service that an explicit Intent names and calls OnCreate, unless it is running; then calls OnStartCommand.</summary>
         public void StartService(Intent intent)
         {
-            var service = (Android.App.Service) Activator.CreateInstance(intent.Component);
-            service.OnCreate();
+            if (!Device.Services.TryGetValue(intent.Component, out var service))
+            {
+                Device.Services[intent.Component] = service = (Android.App.Service) Activator.CreateInstance(intent.Component);
+                service.OnCreate();
+            }
             service.OnStartCommand(intent, 0, 1);
+        }
+
+        /// <summary>Destroys the running service that an explicit Intent names; false when it is not running.</summary>
+        public bool StopService(Intent intent)
+        {
+            if (!Device.Services.TryGetValue(intent.Component, out var service))
+                return false;
+            Device.Services.Remove(intent.Component);
+            service.OnDestroy();
+            return true;
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Android host's location service (android.location): the device's
-// LocationManager keeps each provider on or off and the update requests made to it; a test
-// provider's location (SetTestProviderLocation) is delivered to the listeners of that provider.
+// LocationManager keeps each provider on or off and the update requests made to it until they
+// are removed; a test provider's location (SetTestProviderLocation) is delivered to the
+// listeners of that provider.
 using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
@@ -53,6 +54,8 @@ namespace Android.Locations
 
         public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener) =>
             Requests.Add(new Request { Provider = provider, MinTime = minTime, MinDistance = minDistance, Listener = listener });
+
+        public void RemoveUpdates(ILocationListener listener) => Requests.RemoveAll(r => r.Listener == listener);
 
         public void SetTestProviderEnabled(string provider, bool enabled)
         {

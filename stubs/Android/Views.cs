@@ -72,7 +72,6 @@ namespace Android.Views
         public IViewParent Parent { get; internal set; }
         public int Width { get; private set; }
         public int Height { get; private set; }
-        public int MeasuredWidth => Width;
         public int ScrollX { get; private set; }
         public int ScrollY { get; private set; }
         public int PaddingRight => 0;

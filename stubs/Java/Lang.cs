@@ -117,6 +117,11 @@ namespace Java.Lang
     {
         public IllegalStateException(string message) : base(message) { }
     }
+
+    public class IllegalArgumentException : Exception
+    {
+        public IllegalArgumentException(string message) : base(message) { }
+    }
 }
 
 namespace Java.IO

@@ -91,6 +91,8 @@ namespace Shared.Droid.Tests
                 Gps.SetTestProviderLocation(LocationManager.GpsProvider, new Location(LocationManager.GpsProvider) { Latitude = 31.23, Longitude = 121.47 });
                 Assert.Equal((121.47, 31.23), fixes.Single());
                 Assert.Equal("Get Location Information", ForegroundTitle());
+                new Context().StopService(new Intent(null, typeof(GPSLocationService)));
+                Assert.Empty(Gps.Requests);
 
                 Language.CurrentLanguage = "Chinese";
                 Host.Start(() => GrantLocation(true));

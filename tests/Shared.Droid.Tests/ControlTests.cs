@@ -37,6 +37,8 @@ namespace Shared.Droid.Tests
 
             mask.GradientColors = new uint[] { 0xFF112233, 0x00FFFFFF };
             Assert.Equal(new[] { unchecked((int)0xFF112233), 0x00FFFFFF }, ((LinearGradient)Frame(mask).Drawings[0].Shader).Colors);
+            mask.GradientColors = new uint[] { 0xFF445566 };
+            Assert.Equal(new[] { unchecked((int)0xFF112233), 0x00FFFFFF }, ((LinearGradient)Frame(mask).Drawings[0].Shader).Colors);
 
             mask.IsShow = false;
             Assert.Empty(Frame(mask).Drawings);
@@ -85,6 +87,10 @@ namespace Shared.Droid.Tests
             var hidden = Loading(parent);
             hidden.StartLoading(3000);
             Thread.Sleep(100);
+            hidden.StartLoading(3000);
+            Thread.Sleep(300);
+            Assert.Same(parent, hidden.Parent);
+            Assert.True(hidden.Progress > 0);
             hidden.HideLoading();
             Assert.Null(hidden.Parent);
             Assert.Equal(0, hidden.Progress);

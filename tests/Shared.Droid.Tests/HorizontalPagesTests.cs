@@ -44,6 +44,7 @@ namespace Shared.Droid.Tests
                 if (i == 0)
                 {
                     var group = Host.Parent();
+                    group.AddChidren(new ImageView());
                     group.AddChidren(image);
                     page.AddChidren(group);
                 }
