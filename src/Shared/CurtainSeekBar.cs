@@ -92,11 +92,11 @@ namespace Shared
             {
                 // value is 0xAARRGGBB and passes to Argb in that byte order. For example,
                 // 0xFF00FF00 is opaque green.
-                byte B = (byte)(((value / 256 / 256) % 256));
-                byte G = (byte)(((value / 256) % 256));
-                byte R = (byte)((value % 256));
-                byte A = ((byte)((uint)((value / 256 / 256 / 256) % 256)));
-                mHDLOACCurtainSeekBar.SetProgressTextColor(Android.Graphics.Color.Argb(A, B, G, R));
+                byte R = (byte)((value / 256 / 256) % 256);
+                byte G = (byte)((value / 256) % 256);
+                byte B = (byte)(value % 256);
+                byte A = (byte)((value / 256 / 256 / 256) % 256);
+                mHDLOACCurtainSeekBar.SetProgressTextColor(Android.Graphics.Color.Argb(A, R, G, B));
             }
 
         }

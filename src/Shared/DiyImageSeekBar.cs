@@ -134,14 +134,13 @@ namespace Shared
         {
             set
             {
-                // The uint is split as 0xAARRGGBB, but the parts are named the other way round and
-                // passed to Argb in the order alpha, blueB, greenB, redB, which places each byte
-                // back in its own position. Example: 0xFF336699 gives alpha FF, then 33, 66, 99.
-                var blueB = (Byte)((value / 256 / 256) % 256);
+                // The uint is split as 0xAARRGGBB. Example: 0xFF336699 gives alpha FF, red 33,
+                // green 66, blue 99.
+                var redB = (Byte)((value / 256 / 256) % 256);
                 var greenB = (Byte)((value / 256) % 256);
-                var redB = (Byte)(value % 256);
+                var blueB = (Byte)(value % 256);
                 var alphaB = (Byte)((value / 256 / 256 / 256) % 256);
-                mRENVETODiyImageSeekBar.SetProgressTextColor(Android.Graphics.Color.Argb(alphaB, blueB, greenB, redB));
+                mRENVETODiyImageSeekBar.SetProgressTextColor(Android.Graphics.Color.Argb(alphaB, redB, greenB, blueB));
             }
         }
 
@@ -187,11 +186,11 @@ namespace Shared
         {
             set
             {
-                var blueB = (Byte)((value / 256 / 256) % 256);
+                var redB = (Byte)((value / 256 / 256) % 256);
                 var greenB = (Byte)((value / 256) % 256);
-                var redB = (Byte)(value % 256);
+                var blueB = (Byte)(value % 256);
                 var alphaB = (Byte)((value / 256 / 256 / 256) % 256);
-                mRENVETODiyImageSeekBar.SetProgressBarColor(Android.Graphics.Color.Argb(alphaB, blueB, greenB, redB));
+                mRENVETODiyImageSeekBar.SetProgressBarColor(Android.Graphics.Color.Argb(alphaB, redB, greenB, blueB));
                 mRENVETODiyImageSeekBar.PostInvalidate();
             }
         }
@@ -203,11 +202,11 @@ namespace Shared
         {
             set
             {
-                var blueB = (Byte)((value / 256 / 256) % 256);
+                var redB = (Byte)((value / 256 / 256) % 256);
                 var greenB = (Byte)((value / 256) % 256);
-                var redB = (Byte)(value % 256);
+                var blueB = (Byte)(value % 256);
                 var alphaB = (Byte)((value / 256 / 256 / 256) % 256);
-                mRENVETODiyImageSeekBar.SetBarBackgroundColor(Android.Graphics.Color.Argb(alphaB, blueB, greenB, redB));
+                mRENVETODiyImageSeekBar.SetBarBackgroundColor(Android.Graphics.Color.Argb(alphaB, redB, greenB, blueB));
                 mRENVETODiyImageSeekBar.PostInvalidate();
             }
         }

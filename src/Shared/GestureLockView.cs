@@ -48,14 +48,14 @@ namespace Shared
             {
                 // value is 0xAARRGGBB and the bytes pass through in that order. For example,
                 // 0x80FF0000 gives Argb(128, 255, 0, 0).
-                byte B = (byte)(((value / 256 / 256) % 256));
-                byte G = (byte)(((value / 256) % 256));
-                byte R = (byte)((value % 256));
-                byte A = ((byte)((uint)((value / 256 / 256 / 256) % 256)));
+                byte R = (byte)((value / 256 / 256) % 256);
+                byte G = (byte)((value / 256) % 256);
+                byte B = (byte)(value % 256);
+                byte A = (byte)((value / 256 / 256 / 256) % 256);
 
-                mRENVETOGestureLockView.SetMatchedPathColor(Android.Graphics.Color.Argb(A, B, G, R));
+                mRENVETOGestureLockView.SetMatchedPathColor(Android.Graphics.Color.Argb(A, R, G, B));
                 // One colour is used both while drawing and after a match.
-                mRENVETOGestureLockView.SetTouchedPathColor(Android.Graphics.Color.Argb(A, B, G, R));
+                mRENVETOGestureLockView.SetTouchedPathColor(Android.Graphics.Color.Argb(A, R, G, B));
             }
 
         }
@@ -68,12 +68,12 @@ namespace Shared
             set
             {
                 // This uses the same 0xAARRGGBB unpacking as LockViewCorrectColor.
-                byte B = (byte)(((value / 256 / 256) % 256));
-                byte G = (byte)(((value / 256) % 256));
-                byte R = (byte)((value % 256));
-                byte A = ((byte)((uint)((value / 256 / 256 / 256) % 256)));
+                byte R = (byte)((value / 256 / 256) % 256);
+                byte G = (byte)((value / 256) % 256);
+                byte B = (byte)(value % 256);
+                byte A = (byte)((value / 256 / 256 / 256) % 256);
 
-                mRENVETOGestureLockView.SetUnmatchedPathColor(Android.Graphics.Color.Argb(A, B, G, R));
+                mRENVETOGestureLockView.SetUnmatchedPathColor(Android.Graphics.Color.Argb(A, R, G, B));
             }
 
         }

@@ -84,17 +84,16 @@ namespace Shared
         }
 
         /// <summary>
-        /// mColor is 0xAARRGGBB. The local names do not match the bytes they hold, but the argument
-        /// order restores the layout. For example, 0xFF336699 gives Argb(255, 0x33, 0x66, 0x99).
+        /// mColor is 0xAARRGGBB. For example, 0xFF336699 gives Argb(255, 0x33, 0x66, 0x99).
         /// </summary>
         public void setTextColorCenter(uint mColor, int indexID)
         {
-            byte B = (byte)(((mColor / 256 / 256) % 256));
-            byte G = (byte)(((mColor / 256) % 256));
-            byte R = (byte)((mColor % 256));
-            byte A = ((byte)((uint)((mColor / 256 / 256 / 256) % 256)));
+            byte R = (byte)((mColor / 256 / 256) % 256);
+            byte G = (byte)((mColor / 256) % 256);
+            byte B = (byte)(mColor % 256);
+            byte A = (byte)((mColor / 256 / 256 / 256) % 256);
 
-            mPickerViewNT.SetTextColorCenter(Android.Graphics.Color.Argb(A, B, G, R), indexID);
+            mPickerViewNT.SetTextColorCenter(Android.Graphics.Color.Argb(A, R, G, B), indexID);
         }
 
         public class OnSelectChangeListener : Java.Lang.Object, IOnOptionsSelectChangeListener
