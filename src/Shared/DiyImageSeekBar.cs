@@ -35,8 +35,7 @@ namespace Shared
 
         void __OnInit()
         {
-            var aAndroidContext = Application.Activity as Android.Content.Context;
-            mRENVETODiyImageSeekBar = new RENVETODiyImageSeekBar(aAndroidContext);
+            mRENVETODiyImageSeekBar = new RENVETODiyImageSeekBar(Application.Activity);
 
             mOnProgressChangeListener = new OnProgressChangeListener(this);
             mRENVETODiyImageSeekBar.SetOnProgressChangeListener(mOnProgressChangeListener);

@@ -305,7 +305,7 @@ namespace Shared
 						if (deltaX < 0)
 						{
 							if (ssx > 0)
-								this.ScrollBy((int)Math.Max(-ssx, deltaX), 0);
+								this.ScrollBy(Math.Max(-ssx, deltaX), 0);
 						}
 						else if (deltaX > 0)
 						{
@@ -315,7 +315,7 @@ namespace Shared
 								+ horizontalPages.GetChildren(horizontalPages.ChildrenCount - 1).AndroidView.LayoutParameters.Width
 								+ TCBJ + JMBJ - this.PaddingRight - this.HorizontalFadingEdgeLength - ssx - this.Width;
 							if (dis > 0)
-								this.ScrollBy((int)Math.Min(dis, deltaX), 0);
+								this.ScrollBy(Math.Min(dis, deltaX), 0);
 						}
 						return true;
 					}

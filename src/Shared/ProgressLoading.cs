@@ -141,16 +141,16 @@ namespace Shared
 
         public float Progress
         {
-            get { return (AndroidView as ProgressLoadingView).Progress; }
-            set { (AndroidView as ProgressLoadingView).Progress = value; }
+            get { return mProgressLoadingView.Progress; }
+            set { mProgressLoadingView.Progress = value; }
         }
         /// <summary>
         /// 进度条宽度；
         /// </summary>
         public int ProgressWidth
         {
-            get { return (int)(AndroidView as ProgressLoadingView).ProgressWidth; }
-            set { (AndroidView as ProgressLoadingView).ProgressWidth = value; }
+            get { return (int)mProgressLoadingView.ProgressWidth; }
+            set { mProgressLoadingView.ProgressWidth = value; }
         }
 
         /// <summary>
@@ -158,15 +158,15 @@ namespace Shared
         /// </summary>
         public int ProgressRadius
         {
-            get { return (int)(AndroidView as ProgressLoadingView).Radius; }
-            set { (AndroidView as ProgressLoadingView).Radius = value; }
+            get { return (int)mProgressLoadingView.Radius; }
+            set { mProgressLoadingView.Radius = value; }
         }
 
         public uint ProgressBarColor
         {
             set {
-                (AndroidView as ProgressLoadingView).ProgressBarColor = RENVETOUtils.GetUIColorWithUint(value);
-                (AndroidView as ProgressLoadingView).PostInvalidate();
+                mProgressLoadingView.ProgressBarColor = RENVETOUtils.GetUIColorWithUint(value);
+                mProgressLoadingView.PostInvalidate();
             }
         }
 
