@@ -17,7 +17,7 @@ namespace Shared
     /// </summary>
     public class BaseActivity : Activity
     {
-        private const int ContactsRequestCode = 48;//Contacts.Open 的联系人选择
+        internal const int ContactsRequestCode = 48;//Contacts.Open 的联系人选择
 
         private readonly Dictionary<int, Action<bool>> mPermissionActions = new Dictionary<int, Action<bool>>();
 

@@ -23,9 +23,8 @@ namespace Shared
                     // This MIME type lists phone-number rows, so each pick returns one number
                     // instead of a whole contact.
                     intent.SetType("vnd.android.cursor.dir/phone_v2");
-                    // The picked result comes back to the activity under request code 48, so that
-                    // handler must use the same code.
-                    Application.Activity.StartActivityForResult(intent, 48);
+                    // The picked result comes back to BaseActivity under this request code.
+                    Application.Activity.StartActivityForResult(intent, BaseActivity.ContactsRequestCode);
                 }
                 else
                 {

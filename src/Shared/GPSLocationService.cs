@@ -138,7 +138,7 @@ namespace Shared
         {
             // On older systems no foreground notification is posted, and the service runs as a
             // plain background service.
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 NotificationUtils util = new NotificationUtils(this);
                 Intent notificationIntent = new Intent(this, typeof(BaseActivity));

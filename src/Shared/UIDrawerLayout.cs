@@ -69,14 +69,13 @@ namespace Shared
             mainLinarLayout = new FrameLayout(Application.Activity) { Alpha = 1 };
             realViewGroup = mainLinarLayout;
 
-            // -1 is MATCH_PARENT in both directions.
-            var param1 = new LayoutParams(-1, -1);
+            var param1 = new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
             androidDrawerLayout.AddView(mainLinarLayout, param1);
 
 
             // The drawer panel is as wide as the screen and fills the height. Start gravity puts
             // it on the leading edge.
-            var param = new LayoutParams(Application.CurrentWidth, -1);
+            var param = new LayoutParams(Application.CurrentWidth, LayoutParams.MatchParent);
             param.Gravity =(int)GravityFlags.Start;
             androidDrawerLayout.AddView(leftLinarLayout, param);
         }
@@ -130,7 +129,7 @@ namespace Shared
             {
                 (view.AndroidView.Parent as Android.Views.ViewGroup)?.RemoveView(view.AndroidView);
             }
-            // The child takes the panel's own layout sizes, which are the -1 values set in the
+            // The child takes the panel's own layout sizes, which are the ones set in the
             // constructor.
             leftLinarLayout.AddView(view.AndroidView, new Android.Views.ViewGroup.LayoutParams(leftLinarLayout.LayoutParameters.Width, leftLinarLayout.LayoutParameters.Height));
         }
