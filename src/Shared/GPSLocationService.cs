@@ -100,7 +100,7 @@ namespace Shared
         private LocationManager locationManager;
         private locationChange locationListener;
 
-        #region Loction
+        #region Location
         public override IBinder OnBind(Intent intent)
         {
             return null;

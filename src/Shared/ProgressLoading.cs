@@ -57,24 +57,24 @@ namespace Shared
             // Stops any running fill before starting a new one.
             EndLoading();
             mProgressLoadingView.SetBackgroundColor(mLoadingBackgroundColor);
-            var PP = 0.0f;
-            var count = (int)(mTime * 0.01f);
+            var progress = 0.0f;
+            var stepTime = (int)(mTime * 0.01f);
             mLoadingThead = new Thread(obj =>
             {
                 try
                 {
                     IsStartLoading = true;
                     // Ends when the fill passes 1 or EndLoading clears IsStartLoading.
-                    while (PP <= 1.0f && IsStartLoading)
+                    while (progress <= 1.0f && IsStartLoading)
                     {
-                        PP += 0.01f;
+                        progress += 0.01f;
                         Application.RunOnMainThread(() =>
                         {
-                            // PP is captured by reference, so the posted value may be later than
-                            // the one in this step; the setter clamps it to 1.
-                            Progress = PP;
+                            // The local progress is captured by reference, so the posted value may
+                            // be later than the one in this step; the setter clamps it to 1.
+                            Progress = progress;
                         });
-                        Thread.Sleep(count);
+                        Thread.Sleep(stepTime);
                     }
                 }
                 catch { }

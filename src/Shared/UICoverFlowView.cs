@@ -32,7 +32,7 @@ namespace Shared
             set { this.AndroidView = value; }
         }
 
-        private ViewGroup Parents { get; set; }
+        private ViewGroup PlaceholderParent { get; set; }
 
         public UICoverFlowView()
         {
@@ -44,7 +44,7 @@ namespace Shared
                                   .AddGalleryListener(new OnSelectChangeListener(this));
             // A placeholder parent given to every added page, so pages report a parent without
             // being attached to this view's native tree.
-            Parents = new ViewGroup();
+            PlaceholderParent = new ViewGroup();
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Shared
         /// </summary>
         public void AddChidren(View view)
         {
-            view.Parent = this.Parents;
+            view.Parent = this.PlaceholderParent;
             viewList.Add(view);
 
             UpdateViewsList();

@@ -12,8 +12,8 @@ namespace Shared
     public class UIDrawerLayout : ViewGroup
     {
         private AndroidDrawerLayout androidDrawerLayout;
-        private LinearLayout leftLinarLayout;
-        private FrameLayout mainLinarLayout;
+        private LinearLayout leftLinearLayout;
+        private FrameLayout mainFrameLayout;
 
 
         public override int Width
@@ -65,19 +65,19 @@ namespace Shared
             // placed.
             viewGroup = androidDrawerLayout;
 
-            leftLinarLayout = new LinearLayout(Application.Activity) { Alpha = 1 };
-            mainLinarLayout = new FrameLayout(Application.Activity) { Alpha = 1 };
-            realViewGroup = mainLinarLayout;
+            leftLinearLayout = new LinearLayout(Application.Activity) { Alpha = 1 };
+            mainFrameLayout = new FrameLayout(Application.Activity) { Alpha = 1 };
+            realViewGroup = mainFrameLayout;
 
             var param1 = new LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
-            androidDrawerLayout.AddView(mainLinarLayout, param1);
+            androidDrawerLayout.AddView(mainFrameLayout, param1);
 
 
             // The drawer panel is as wide as the screen and fills the height. Start gravity puts
             // it on the leading edge.
             var param = new LayoutParams(Application.CurrentWidth, LayoutParams.MatchParent);
             param.Gravity =(int)GravityFlags.Start;
-            androidDrawerLayout.AddView(leftLinarLayout, param);
+            androidDrawerLayout.AddView(leftLinearLayout, param);
         }
 
         bool _IsDrawerLockMode;
@@ -131,14 +131,14 @@ namespace Shared
             }
             // The child takes the panel's own layout sizes, which are the ones set in the
             // constructor.
-            leftLinarLayout.AddView(view.AndroidView, new Android.Views.ViewGroup.LayoutParams(leftLinarLayout.LayoutParameters.Width, leftLinarLayout.LayoutParameters.Height));
+            leftLinearLayout.AddView(view.AndroidView, new Android.Views.ViewGroup.LayoutParams(leftLinearLayout.LayoutParameters.Width, leftLinearLayout.LayoutParameters.Height));
         }
 
         public void LeftViewRemoveAllViews()
         {
-            if (leftLinarLayout == null)
+            if (leftLinearLayout == null)
                 return;
-            leftLinarLayout.RemoveAllViews();
+            leftLinearLayout.RemoveAllViews();
         }
 
         class AndroidDrawerLayout : Android.Support.V4.Widget.DrawerLayout

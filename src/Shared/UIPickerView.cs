@@ -61,20 +61,20 @@ namespace Shared
             if (mFirstList.Count != mSecondList.Count)
                 return;
 
-            List<string> mSecondList2 = new List<string>();
+            List<string> joinedSecondList = new List<string>();
             for (int i = 0; i < mSecondList.Count; i++)
             {
                 // Example: ["A","B"] becomes "A>-<B>-<", with the separator after every item
                 // including the last. An empty inner list gives "".
-                string t = "";
+                string joined = "";
                 for (int j = 0; j < mSecondList[i].Count; j++)
                 {
-                    t = t + mSecondList[i][j] + SPLIT_FLAG;
+                    joined = joined + mSecondList[i][j] + SPLIT_FLAG;
                 }
-                mSecondList2.Add(t);
+                joinedSecondList.Add(joined);
             }
 
-            mPickerViewNT.SetPickerString(mFirstList, mSecondList2);
+            mPickerViewNT.SetPickerString(mFirstList, joinedSecondList);
 
         }
 
